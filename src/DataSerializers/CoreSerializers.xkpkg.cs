@@ -1,9 +1,10 @@
 using System.Reflection;
 using Xenko.Core;
-using Xenko.Core.Serialization;
-using Xenko.Core.Storage;
-using Xenko.Core.Serialization.Serializers;
-using Xenko.Core.Reflection;
+using Stride.Core;
+using Stride.Core.Serialization;
+using Stride.Core.Storage;
+using Stride.Core.Serialization.Serializers;
+using Stride.Core.Reflection;
 using NewTek.NDIlib;
 
 namespace Xenko.Core.DataSerializers
